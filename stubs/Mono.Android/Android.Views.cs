@@ -14,15 +14,17 @@ namespace Android.Views
     {
         public int Id { get; set; }
 
-        public virtual T FindViewById<T>(int id) where T : View => Id == id ? this as T : null;
+        /// <summary>This view, then every view below it, depth first.</summary>
+        internal virtual IEnumerable<View> Tree => new[] { this };
+
+        public T FindViewById<T>(int id) where T : View => Tree.OfType<T>().FirstOrDefault(view => view.Id == id);
     }
 
     public class ViewGroup : View
     {
         public List<View> Children { get; } = new List<View>();
 
-        public override T FindViewById<T>(int id) =>
-            base.FindViewById<T>(id) ?? Children.Select(child => child.FindViewById<T>(id)).FirstOrDefault(view => view != null);
+        internal override IEnumerable<View> Tree => base.Tree.Concat(Children.SelectMany(child => child.Tree));
     }
 
     /// <summary>

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using Android.App;
-using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 
@@ -34,15 +33,12 @@ namespace Android
 
         public static void Back() => activities.Pop();
 
-        public static void Tap(int row) => Views(Top.ContentView).OfType<ListView>().First().PerformItemClick(row);
-
-        static IEnumerable<View> Views(View view) =>
-            new[] { view }.Concat((view as ViewGroup)?.Children.SelectMany(Views) ?? Enumerable.Empty<View>());
+        public static void Tap(int row) => Top.ContentView.Tree.OfType<ListView>().First().PerformItemClick(row);
 
         public static string Screen()
         {
             var screen = new StringBuilder("== " + Top.GetType().GetCustomAttribute<ActivityAttribute>().Label + "\n");
-            foreach (var view in Views(Top.ContentView))
+            foreach (var view in Top.ContentView.Tree)
                 if (view is ListView list)
                     for (int i = 0; i < list.Adapter.Count; i++)
                         screen.Append(i + ": " + ((TextView)list.Adapter.GetView(i, null, list)).Text + "\n");
