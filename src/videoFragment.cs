@@ -78,7 +78,7 @@ namespace appbox
 
                 string myJosnstring;
 
-                StreamReader sr = new StreamReader(activity.Assets.Open("videojson.json"));
+                using StreamReader sr = new StreamReader(activity.Assets.Open("videojson.json"));
                 myJosnstring = sr.ReadToEnd();
                 imageList = JsonConvert.DeserializeObject<VideoMainModel>(myJosnstring);
 
