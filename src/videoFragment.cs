@@ -103,19 +103,19 @@ namespace appbox
 
             foreach (var item in imageList.Fashion)
             {
-                var Arcade = new Datamodels();
-                Arcade.ID = item.ID;
-                Arcade.Thumbnail = item.Thumbnail;
-                Arcade.Thumbnail_Large = item.Thumbnail_Large;
-                Arcade.Title = item.Title;
-                Arcade.Content = item.Content;
-                Arcade.Duration = item.Duration;
+                var Fashion = new Datamodels();
+                Fashion.ID = item.ID;
+                Fashion.Thumbnail = item.Thumbnail;
+                Fashion.Thumbnail_Large = item.Thumbnail_Large;
+                Fashion.Title = item.Title;
+                Fashion.Content = item.Content;
+                Fashion.Duration = item.Duration;
                 // Tags each row with its category, since the flat list loses which group it came
                 // from.
-                Arcade.type = "Fashion";
+                Fashion.type = "Fashion";
 
 
-                Data.Add(Arcade);
+                Data.Add(Fashion);
             }
             foreach (var item in imageList.Cooking)
             {
