@@ -76,11 +76,8 @@ namespace appbox
             try
             {
 
-                string myJosnstring;
-
                 using StreamReader sr = new StreamReader(activity.Assets.Open("videojson.json"));
-                myJosnstring = sr.ReadToEnd();
-                imageList = JsonConvert.DeserializeObject<VideoMainModel>(myJosnstring);
+                imageList = JsonConvert.DeserializeObject<VideoMainModel>(sr.ReadToEnd());
 
                 // Reassigns Data only after parsing succeeded, replacing the empty list with the
                 // filled one.
