@@ -22,8 +22,6 @@ namespace appbox
         /// </summary>
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            Activity activity = Activity;
-
             mContentView = inflater.Inflate(Resource.Layout.WebViewLayout, container, false);
 
 
@@ -38,7 +36,7 @@ namespace appbox
                 // off, matching ViewActivity.
                 webview.Settings.AllowFileAccess = true;
                 webview.Settings.AllowUniversalAccessFromFileURLs = false;
-                webview.SetWebViewClient(new abpWebClient(activity));
+                webview.SetWebViewClient(new abpWebClient(Activity));
                 webview.LoadUrl(Arguments.GetString("Content"));
             }
             return mContentView;
